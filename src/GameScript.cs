@@ -346,6 +346,11 @@ public class GameScript : MonoBehaviour {
 
 		stat = GameObject.Find ("Cup").GetComponent<statistics> ();
 
+		rankobj = GameObject.Find ("Rank");
+		textrank = rankobj.GetComponent<Text> ();
+		nbplayersobj = GameObject.Find ("NbPlayers");
+		nplayers = nbplayersobj.GetComponent<Text> ();
+
 		//Load XML File
 		if (!LoadSetup(setupGamePath))
 		{
@@ -397,6 +402,19 @@ public class GameScript : MonoBehaviour {
 	{	
 		#region gestiondes pileSave
 		print ("hasfliped count : " + hasfliped.Count);
+		#endregion
+
+		#region classement mondial
+		// enterpseudo raises gocountry once a name is entered; rankok is raised on each new deal and
+		// once the row exists. The rank is only fetched for a player with a name.
+		if (gocountry) {
+			gocountry = false;
+			StartCoroutine (WaitBeforeCRow (1f));
+		}
+		if (rankok && !premfois) {
+			rankok = false;
+			StartCoroutine (WaitForRank (1f));
+		}
 		#endregion
 
 		#region remontee de la planche
@@ -862,7 +880,7 @@ public class GameScript : MonoBehaviour {
 
 				print ("Score Save CM = " + ScoreSaveCM);
 
-				PlayerPrefs.SetInt ("ScoreSaveCCM", ScoreSaveCM);
+				PlayerPrefs.SetInt ("ScoreSaveCM", ScoreSaveCM);
 				PlayerPrefs.Save();
 
 				havetoshot = true;
@@ -1820,7 +1838,6 @@ public class GameScript : MonoBehaviour {
 				}
 				#endregion
 		#endregion
-		drawCard (cardsToDraw);
 		
 		okgo = true;
 		restartman.GetComponent<Image>().color = Color.white;
@@ -2284,6 +2301,11 @@ public class GameScript : MonoBehaviour {
 		
 		textrank.text = rankuser.ToString ();
 		nplayers.text = numplayers.ToString ();
+
+		if (flagdupays >= 0 && flagdupays < flagSettings.flagcountry.Length) {
+			flagButton.image.sprite = flagSettings.flagcountry [flagdupays];
+			flagButton.gameObject.SetActive (true);
+		}
 	}
 
 	IEnumerator WaitForGood(float waitTime){

@@ -107,16 +107,16 @@ public class InitAutoSave : MonoBehaviour
             {
                 PlayerPrefs.SetInt("HPileList" + i, 0);
             }
-            // The index follows LCARD directly. LCARD7 and LCARDFL7 stay different keys because FL
-            // sits between the prefix and the digits. A new prefix that equals LCARD followed by
+            // The index follows LCard directly. LCard7 and LCARDFL7 stay different keys because FL
+            // sits between the prefix and the digits. A new prefix that equals LCard followed by
             // digits would collide with these keys.
-            if (!PlayerPrefs.HasKey("LCARD" + i))
+            if (!PlayerPrefs.HasKey("LCard" + i))
             {
                 // The default is the four-letter text "null", not a C# null reference. GetString
                 // later returns it as an ordinary string, so code that reads these entries has to
                 // compare against that text rather than test for null. The same holds for every
                 // card slot below.
-                PlayerPrefs.SetString("LCARD" + i, "null");
+                PlayerPrefs.SetString("LCard" + i, "null");
             }
             if (!PlayerPrefs.HasKey("LCARDFL" + i))
             {

@@ -1,0 +1,85 @@
+// Stand-in for the Parse SDK and its back end (namespace Parse). Not the SDK: rows are kept in
+// memory per class name for as long as the program runs; a query filters on the stored values and
+// a count counts them. Tasks come back already done.
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace Parse
+{
+	public class ParseObject
+	{
+		internal static readonly Dictionary<string, List<ParseObject>> store = new Dictionary<string, List<ParseObject>>();
+
+		private readonly string className;
+		private readonly Dictionary<string, object> values = new Dictionary<string, object>();
+
+		public ParseObject(string className)
+		{
+			this.className = className;
+		}
+
+		public object this[string key]
+		{
+			get { return values[key]; }
+			set { values[key] = value; }
+		}
+
+		public Task SaveAsync()
+		{
+			List<ParseObject> rows = Rows(className);
+			if (!rows.Contains(this))
+				rows.Add(this);
+			return Task.CompletedTask;
+		}
+
+		public static ParseQuery<ParseObject> GetQuery(string className)
+		{
+			return new ParseQuery<ParseObject>(className, new Dictionary<string, object>());
+		}
+
+		internal static List<ParseObject> Rows(string className)
+		{
+			if (!store.ContainsKey(className))
+				store[className] = new List<ParseObject>();
+			return store[className];
+		}
+
+		internal bool Matches(Dictionary<string, object> filters)
+		{
+			foreach (KeyValuePair<string, object> filter in filters)
+				if (!values.ContainsKey(filter.Key) || !Equals(values[filter.Key], filter.Value))
+					return false;
+			return true;
+		}
+	}
+
+	public class ParseQuery<T> where T : ParseObject
+	{
+		private readonly string className;
+		private readonly Dictionary<string, object> filters;
+
+		internal ParseQuery(string className, Dictionary<string, object> filters)
+		{
+			this.className = className;
+			this.filters = filters;
+		}
+
+		public ParseQuery<T> WhereEqualTo(string key, object value)
+		{
+			Dictionary<string, object> more = new Dictionary<string, object>(filters);
+			more[key] = value;
+			return new ParseQuery<T>(className, more);
+		}
+
+		/// <summary>The first matching row, or null where none matches.</summary>
+		public Task<T> FirstAsync()
+		{
+			return Task.FromResult((T)ParseObject.Rows(className).Find(row => row.Matches(filters)));
+		}
+
+		public Task<int> CountAsync()
+		{
+			return Task.FromResult(ParseObject.Rows(className).FindAll(row => row.Matches(filters)).Count);
+		}
+	}
+}

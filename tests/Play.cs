@@ -1,0 +1,120 @@
+using System;
+using System.IO;
+using UnityEngine;
+using UnityEngine.UI;
+
+// The tests share the engine's state, so they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Runs the game as the start joins it: the scene of example/, the stand-in engine's frames, and
+/// the player's clicks, drags and keys.
+/// </summary>
+static class Play
+{
+	public static GameScript game;
+	public static string home;
+	public static StringWriter log;
+
+	/// <summary>A first launch, in a fresh home folder (Options.xml and PlayerPrefs).</summary>
+	public static GameScript NewPlayer(int width = 1920, int height = 1080)
+	{
+		home = Path.Combine(Path.GetTempPath(), "solitaire-test-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(Path.Combine(home, "Documents"));
+		Environment.SetEnvironmentVariable("HOME", home);
+		return Launch(width, height);
+	}
+
+	/// <summary>The program starts again in the same home folder and runs until the deal is done.</summary>
+	public static GameScript Launch(int width = 1920, int height = 1080)
+	{
+		log = new StringWriter();
+		Console.SetError(log);
+		Engine.Reset(width, height);
+		UnityEngine.Random.InitState(1);
+		game = Scene.Build();
+		Wait(3f);
+		return game;
+	}
+
+	public static string OptionsFile { get { return Path.Combine(home, "Documents", "Options.xml"); } }
+
+	public static void Wait(float seconds)
+	{
+		for (int i = 0; i < (int)Math.Round(seconds / Program.FrameStep) && Engine.running; i++)
+			Engine.Step(Program.FrameStep);
+	}
+
+	public static GameObject Find(string name)
+	{
+		GameObject found = GameObject.Find(name);
+		if (found == null)
+			throw new InvalidOperationException(name + " is not shown");
+		return found;
+	}
+
+	public static void Click(string name)
+	{
+		Engine.Click(Find(name));
+		Engine.Step(Program.FrameStep);
+	}
+
+	public static void Drag(string card, string target)
+	{
+		Engine.PointerDown(Find(card));
+		Engine.DragTo(Find(target));
+		Engine.PointerUp(Find(target));
+		Engine.Step(Program.FrameStep);
+	}
+
+	public static void Key(KeyCode key)
+	{
+		Engine.PressKey(key);
+		Engine.Step(Program.FrameStep);
+		Engine.Step(Program.FrameStep);
+	}
+
+	public static string Text(string name)
+	{
+		GameObject obj = GameObject.Find(name);
+		return obj.GetComponent<Text>() != null ? obj.GetComponent<Text>().text : obj.GetComponent<TextMesh>().text;
+	}
+
+	public static bool Shown(string name)
+	{
+		return GameObject.Find(name) != null;
+	}
+
+	public static Pile Pile(string name)
+	{
+		return game.getPile(GameObject.Find(name));
+	}
+
+	public static Card Card(string name)
+	{
+		return Find(name).GetComponent<DragCard>().getCard();
+	}
+
+	/// <summary>
+	/// Lays the named cards on the pile, bottom first, face up, or face down where the name starts
+	/// with '-'; the cards leave the piles they were on.
+	/// </summary>
+	public static void Lay(string pile, params string[] cards)
+	{
+		foreach (string name in cards)
+		{
+			Card card = Card(name.TrimStart('-'));
+			Pile(pile).addCard(card);
+			if (card.isVisible() == name.StartsWith("-"))
+				card.flip();
+		}
+		game.fireUpdate();
+	}
+
+	public static string Screen()
+	{
+		StringWriter screen = new StringWriter();
+		Program.Show(screen);
+		return screen.ToString();
+	}
+}
