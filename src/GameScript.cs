@@ -923,6 +923,7 @@ public class GameScript : MonoBehaviour {
 
 
 				actualTime = 0;
+				pauseTable.transform.position = new Vector3 (0f, 0f, 10);
 
 				resetGame();
 			}

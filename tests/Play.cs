@@ -17,32 +17,32 @@ static class Play
 	public static StringWriter log;
 
 	/// <summary>A first launch, in a fresh home folder (Options.xml and PlayerPrefs).</summary>
-	public static GameScript NewPlayer(int width = 1920, int height = 1080)
+	public static GameScript NewPlayer(int width = 1920, int height = 1080, float seconds = 3f)
 	{
 		home = Path.Combine(Path.GetTempPath(), "solitaire-test-" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(Path.Combine(home, "Documents"));
 		Environment.SetEnvironmentVariable("HOME", home);
-		return Launch(width, height);
+		return Launch(width, height, seconds);
 	}
 
 	/// <summary>The program starts again in the same home folder and runs until the deal is done.</summary>
-	public static GameScript Launch(int width = 1920, int height = 1080)
+	public static GameScript Launch(int width = 1920, int height = 1080, float seconds = 3f)
 	{
 		log = new StringWriter();
 		Console.SetError(log);
 		Engine.Reset(width, height);
 		UnityEngine.Random.InitState(1);
 		game = Scene.Build();
-		Wait(3f);
+		Wait(seconds);
 		return game;
 	}
 
 	public static string OptionsFile { get { return Path.Combine(home, "Documents", "Options.xml"); } }
 
-	public static void Wait(float seconds)
+	public static void Wait(float seconds, float step = Program.FrameStep)
 	{
-		for (int i = 0; i < (int)Math.Round(seconds / Program.FrameStep) && Engine.running; i++)
-			Engine.Step(Program.FrameStep);
+		for (int i = 0; i < (int)Math.Round(seconds / step) && Engine.running; i++)
+			Engine.Step(step);
 	}
 
 	public static GameObject Find(string name)
@@ -97,10 +97,16 @@ static class Play
 
 	/// <summary>
 	/// Lays the named cards on the pile, bottom first, face up, or face down where the name starts
-	/// with '-'; the cards leave the piles they were on.
+	/// with '-'; the cards leave the piles they were on, and those the pile held go to the deck.
 	/// </summary>
 	public static void Lay(string pile, params string[] cards)
 	{
+		foreach (Card card in Pile(pile).getCardList().ToArray())
+		{
+			Pile("PileDraw").addCard(card);
+			if (card.isVisible())
+				card.flip();
+		}
 		foreach (string name in cards)
 		{
 			Card card = Card(name.TrimStart('-'));
@@ -109,7 +115,29 @@ static class Play
 				card.flip();
 		}
 		game.fireUpdate();
+		Engine.Step(Program.FrameStep);
 	}
+
+	/// <summary>Lays every card but the kings on its suit pile and the kings on the table, face up.</summary>
+	public static void LayAllButTheKings()
+	{
+		for (int suit = 0; suit < 4; suit++)
+		{
+			for (int rank = 1; rank < 13; rank++)
+				Lay(SuitPiles[suit], suit + "_" + rank);
+			Lay("PileTable" + (suit + 1), suit + "_13");
+		}
+	}
+
+	/// <summary>Wins the deal: the kings go last, dragged onto their suit piles.</summary>
+	public static void Win()
+	{
+		LayAllButTheKings();
+		for (int suit = 0; suit < 4; suit++)
+			Drag(suit + "_13", SuitPiles[suit]);
+	}
+
+	public static readonly string[] SuitPiles = { "PileDiamond", "PileHeart", "PileSpade", "PileClub" };
 
 	public static string Screen()
 	{

@@ -76,7 +76,8 @@ namespace UnityEngine
 
 		/// <summary>
 		/// One frame of step seconds: Awake and Start where due, Update on active behaviours,
-		/// coroutines that are due, timed destroys, then the quit if one was asked for.
+		/// coroutines that are due, timed destroys, Awake and Start of what the frame showed, then
+		/// the quit if one was asked for.
 		/// </summary>
 		public static void Step(float step)
 		{
@@ -88,22 +89,7 @@ namespace UnityEngine
 			keysDown = keysPressed;
 			keysPressed = new HashSet<KeyCode>();
 
-			foreach (MonoBehaviour behaviour in ActiveBehaviours())
-			{
-				if (!behaviour.awoken)
-				{
-					behaviour.awoken = true;
-					Call(behaviour, "Awake");
-				}
-			}
-			foreach (MonoBehaviour behaviour in ActiveBehaviours())
-			{
-				if (!behaviour.started)
-				{
-					behaviour.started = true;
-					Call(behaviour, "Start");
-				}
-			}
+			AwakeAndStart();
 			foreach (MonoBehaviour behaviour in ActiveBehaviours())
 				Call(behaviour, "Update");
 
@@ -123,8 +109,30 @@ namespace UnityEngine
 					Remove(destroy.Key);
 				}
 			}
+			// What this frame showed starts before the player can touch it.
+			AwakeAndStart();
 			if (quitRequested)
 				Quit();
+		}
+
+		private static void AwakeAndStart()
+		{
+			foreach (MonoBehaviour behaviour in ActiveBehaviours())
+			{
+				if (!behaviour.awoken)
+				{
+					behaviour.awoken = true;
+					Call(behaviour, "Awake");
+				}
+			}
+			foreach (MonoBehaviour behaviour in ActiveBehaviours())
+			{
+				if (!behaviour.started)
+				{
+					behaviour.started = true;
+					Call(behaviour, "Start");
+				}
+			}
 		}
 
 		public static void PressKey(KeyCode key)
