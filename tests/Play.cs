@@ -123,8 +123,10 @@ static class Play
 	{
 		for (int suit = 0; suit < 4; suit++)
 		{
+			string[] ranks = new string[12];
 			for (int rank = 1; rank < 13; rank++)
-				Lay(SuitPiles[suit], suit + "_" + rank);
+				ranks[rank - 1] = suit + "_" + rank;
+			Lay(SuitPiles[suit], ranks);
 			Lay("PileTable" + (suit + 1), suit + "_13");
 		}
 	}
@@ -135,6 +137,8 @@ static class Play
 		LayAllButTheKings();
 		for (int suit = 0; suit < 4; suit++)
 			Drag(suit + "_13", SuitPiles[suit]);
+		// The won screen shows from the frame after the win.
+		Engine.Step(Program.FrameStep);
 	}
 
 	public static readonly string[] SuitPiles = { "PileDiamond", "PileHeart", "PileSpade", "PileClub" };
