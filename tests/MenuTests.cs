@@ -47,6 +47,12 @@ public class MenuTests
 	public async Task ANameCreatesTheWorldRowShowsRankAndFlagAndAWinUpdatesTheRow()
 	{
 		Play.NewPlayer();
+		for (int other = 1; other <= 200; other++)
+		{
+			ParseObject player = new ParseObject("WorldResult");
+			player["numid"] = other;
+			await player.SaveAsync();
+		}
 		Play.Click("NameButton");
 		Play.Click("NameCancel");
 		Assert.False(Play.Shown("NameDialog"));
@@ -58,14 +64,14 @@ public class MenuTests
 		Play.Wait(2.5f);
 		ParseObject row = await ParseObject.GetQuery("WorldResult").WhereEqualTo("pseudo", "Ann").FirstAsync();
 		Assert.Equal(0, row["score"]);
-		Assert.NotEqual(string.Empty, Play.Text("Rank"));
-		Assert.InRange(int.Parse(Play.Text("NbPlayers")), 1, 30);
+		Assert.InRange(int.Parse(Play.Text("Rank")), 130, 280);
+		Assert.InRange(int.Parse(Play.Text("NbPlayers")), 201, 230);
 		Assert.Equal("flag0", Play.Find("Flag").GetComponent<Image>().sprite.name);
 
 		Play.Win();
 		Assert.Equal(40, row["score"]);
 		Assert.Equal(4, row["moves"]);
-		Assert.Equal(1, await ParseObject.GetQuery("WorldResult").CountAsync());
+		Assert.Equal(1, await ParseObject.GetQuery("WorldResult").WhereEqualTo("pseudo", "Ann").CountAsync());
 	}
 
 	[Fact]

@@ -77,21 +77,21 @@ public class PlayTests
 		Play.Lay("PileTable1");
 		Play.Lay("PileTable2", "-3_2", "1_12", "2_11");
 		Play.Lay("PileTable3", "3_13");
+		Play.Lay("PileTable4", "2_12", "1_11");
 		Play.Drag("1_12", "PileTable1");
 		Assert.Equal(Play.Pile("PileTable2"), Play.Card("1_12").pile);
 		Play.Drag("3_13", "PileTable1");
 		Assert.Equal(Play.Pile("PileTable1"), Play.Card("3_13").pile);
 
-		Play.Lay("PileTable4", "0_12", "3_11");
-		Play.Drag("2_11", "0_12");
-		Assert.Equal(Play.Pile("PileTable2"), Play.Card("2_11").pile);
-		Play.Drag("3_11", "3_13");
-		Assert.Equal(Play.Pile("PileTable4"), Play.Card("3_11").pile);
+		Play.Drag("2_12", "3_13");
+		Assert.Equal(Play.Pile("PileTable4"), Play.Card("2_12").pile);
+		Play.Drag("1_11", "3_13");
+		Assert.Equal(Play.Pile("PileTable4"), Play.Card("1_11").pile);
+		Play.Drag("3_2", "3_13");
+		Assert.Equal(Play.Pile("PileTable2"), Play.Card("3_2").pile);
 
 		Play.Drag("1_12", "3_13");
 		Assert.Equal(new[] { Play.Card("3_13"), Play.Card("1_12"), Play.Card("2_11") }, Play.Pile("PileTable1").getCardList());
-		Play.Drag("3_2", "0_12");
-		Assert.Equal(Play.Pile("PileTable2"), Play.Card("3_2").pile);
 	}
 
 	[Fact]
@@ -100,7 +100,7 @@ public class PlayTests
 		GameScript game = Play.NewPlayer();
 		Play.Lay("PileWaste", "1_1");
 		Play.Lay("PileTable1", "0_1", "3_2");
-		Play.Lay("PileTable2", "0_3", "3_2", "0_2");
+		Play.Lay("PileTable2", "3_2", "0_2");
 		Play.Drag("1_1", "PileDiamond");
 		Assert.Equal(Play.Pile("PileWaste"), Play.Card("1_1").pile);
 		Play.Drag("1_1", "PileHeart");
@@ -120,8 +120,10 @@ public class PlayTests
 
 		Play.Wait(1f);
 		Assert.Equal("Score: 30", Play.Text("scoreText"));
-		Play.Drag("0_2", "0_3");
+		Play.Lay("PileTable4", "3_3");
+		Play.Drag("0_2", "3_3");
 		Play.Drag("0_2", "PileDiamond");
+		Assert.Equal(Play.Pile("PileDiamond"), Play.Card("0_2").pile);
 		Play.Wait(1f);
 		Assert.Equal("Score: 30", Play.Text("scoreText"));
 	}
