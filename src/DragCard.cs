@@ -29,10 +29,9 @@ public class DragCard : MonoBehaviour, IPointerDownHandler, IDragHandler, IPoint
 			return;
 
 		Pile pile = card.pile;
-		List<Card> cards = pile.getCardList ();
 		if (pile is pileTable) {
 			if (card.isVisible ())
-				dragged.AddRange (cards.GetRange (cards.IndexOf (card), cards.Count - cards.IndexOf (card)));
+				dragged.AddRange (cardAndAbove ());
 		}
 		else if ((pile is pileWaste || pile is pileSuit) && card == pile.lastCard ()) {
 			dragged.Add (card);
@@ -138,6 +137,12 @@ public class DragCard : MonoBehaviour, IPointerDownHandler, IDragHandler, IPoint
 		gameScript.fireUpdate ();
 	}
 
+	private List<Card> cardAndAbove()
+	{
+		List<Card> cards = card.pile.getCardList ();
+		return cards.GetRange (cards.IndexOf (card), cards.Count - cards.IndexOf (card));
+	}
+
 	/// <summary>
 	/// Takes back the last undo entry, which is this card's: it goes back onto the source pile with
 	/// the cards above it, and the card that the move turned up is turned down again.
@@ -149,8 +154,7 @@ public class DragCard : MonoBehaviour, IPointerDownHandler, IDragHandler, IPoint
 		if (gameScript.hasfliped [last])
 			source.lastCard ().flip ();
 
-		List<Card> cards = card.pile.getCardList ();
-		foreach (Card moved in cards.GetRange (cards.IndexOf (card), cards.Count - cards.IndexOf (card))) {
+		foreach (Card moved in cardAndAbove ()) {
 			source.addCard (moved);
 			// A card drawn from the deck goes back face down.
 			if (source is pileDeck && moved.isVisible ())
