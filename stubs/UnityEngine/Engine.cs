@@ -117,7 +117,8 @@ namespace UnityEngine
 
 		private static void AwakeAndStart()
 		{
-			foreach (MonoBehaviour behaviour in ActiveBehaviours())
+			List<MonoBehaviour> behaviours = ActiveBehaviours();
+			foreach (MonoBehaviour behaviour in behaviours)
 			{
 				if (!behaviour.awoken)
 				{
@@ -125,7 +126,7 @@ namespace UnityEngine
 					Call(behaviour, "Awake");
 				}
 			}
-			foreach (MonoBehaviour behaviour in ActiveBehaviours())
+			foreach (MonoBehaviour behaviour in behaviours)
 			{
 				if (!behaviour.started)
 				{
@@ -204,7 +205,7 @@ namespace UnityEngine
 			running = false;
 		}
 
-		internal static void StartCoroutine(MonoBehaviour owner, IEnumerator body)
+		internal static void StartCoroutine(IEnumerator body)
 		{
 			Resume(new Routine { body = body });
 		}
