@@ -1,8 +1,11 @@
-// Stand-in for the Parse SDK and its back end (namespace Parse). Not the SDK: rows are kept in
-// memory per class name for as long as the program runs; a query filters on the stored values and
-// a count counts them. Tasks come back already done.
+// Stand-in for the Parse SDK and its back end (namespace Parse). Not the SDK: rows are kept per
+// class name in memory and, on each save, in parse.txt in Application.persistentDataPath (beside
+// playerprefs.txt), read back at the next start; a query filters on the stored values and a count
+// counts them. Tasks come back already done.
 using System.Collections.Generic;
+using System.IO;
 using System.Threading.Tasks;
+using UnityEngine;
 
 namespace Parse
 {
@@ -29,7 +32,41 @@ namespace Parse
 			List<ParseObject> rows = Rows(className);
 			if (!rows.Contains(this))
 				rows.Add(this);
+			Directory.CreateDirectory(Application.persistentDataPath);
+			List<string> lines = new List<string>();
+			foreach (KeyValuePair<string, List<ParseObject>> table in store)
+			{
+				foreach (ParseObject row in table.Value)
+				{
+					string line = table.Key;
+					foreach (KeyValuePair<string, object> pair in row.values)
+						line += "\t" + pair.Key + "\t" + (pair.Value is int ? "i" : "s") + "\t" + pair.Value;
+					lines.Add(line);
+				}
+			}
+			File.WriteAllLines(FilePath, lines);
 			return Task.CompletedTask;
+		}
+
+		internal static string FilePath
+		{
+			get { return Path.Combine(Application.persistentDataPath, "parse.txt"); }
+		}
+
+		/// <summary>The rows of the last save: a line a row, its class name, then key, i or s, value.</summary>
+		internal static void Load()
+		{
+			store.Clear();
+			if (!File.Exists(FilePath))
+				return;
+			foreach (string line in File.ReadAllLines(FilePath))
+			{
+				string[] parts = line.Split('\t');
+				ParseObject row = new ParseObject(parts[0]);
+				for (int i = 1; i + 2 < parts.Length; i += 3)
+					row.values[parts[i]] = parts[i + 1] == "i" ? (object)int.Parse(parts[i + 2]) : parts[i + 2];
+				Rows(parts[0]).Add(row);
+			}
 		}
 
 		public static ParseQuery<ParseObject> GetQuery(string className)

@@ -44,7 +44,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public async Task ANameCreatesTheWorldRowShowsRankAndFlagAndAWinUpdatesTheRow()
+	public async Task ANameCreatesTheWorldRowShowsRankAndFlagAndANextStartsWinUpdatesTheRow()
 	{
 		Play.NewPlayer();
 		for (int other = 1; other <= 200; other++)
@@ -68,10 +68,16 @@ public class MenuTests
 		Assert.InRange(int.Parse(Play.Text("NbPlayers")), 201, 230);
 		Assert.Equal("flag0", Play.Find("Flag").GetComponent<Image>().sprite.name);
 
+		// The rows outlast the program: the next start's win reaches Ann's row.
+		Play.Click("Quit");
+		Play.Launch();
+		Assert.InRange(int.Parse(Play.Text("NbPlayers")), 201, 230);
 		Play.Win();
+		row = await ParseObject.GetQuery("WorldResult").WhereEqualTo("pseudo", "Ann").FirstAsync();
 		Assert.Equal(40, row["score"]);
 		Assert.Equal(4, row["moves"]);
 		Assert.Equal(1, await ParseObject.GetQuery("WorldResult").WhereEqualTo("pseudo", "Ann").CountAsync());
+		Assert.DoesNotContain("no WorldResult row", Play.log.ToString());
 	}
 
 	[Fact]

@@ -39,8 +39,8 @@ namespace UnityEngine
 		public static IList<GameObject> sceneObjects { get { return objects.AsReadOnly(); } }
 
 		/// <summary>
-		/// A new start: an empty scene, the clock at zero, the screen size, and PlayerPrefs read
-		/// back from the last save.
+		/// A new start: an empty scene, the clock at zero, the screen size, and PlayerPrefs and the
+		/// Parse rows read back from the last save.
 		/// </summary>
 		public static void Reset(int width, int height)
 		{
@@ -49,7 +49,7 @@ namespace UnityEngine
 			destroys.Clear();
 			Resources.assets.Clear();
 			Social.reportedScores.Clear();
-			Parse.ParseObject.store.Clear();
+			Parse.ParseObject.Load();
 			keysPressed.Clear();
 			keysDown.Clear();
 			keysUp.Clear();
