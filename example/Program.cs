@@ -122,8 +122,9 @@ public static class Program
 	}
 
 	/// <summary>
-	/// The screen as text: texts, shown panels, buttons, toggles, the layout, then each pile with
-	/// its cards from the bottom up (the texture each one shows) and any other drawn object.
+	/// The screen as text: texts, shown panels, buttons, toggles, the layout (camera, logo, blocks
+	/// with position and size, frame lines), then each pile with its cards from the bottom up (the
+	/// texture each one shows) and any other drawn object.
 	/// </summary>
 	public static void Show(TextWriter output)
 	{
@@ -147,6 +148,10 @@ public static class Program
 			.Select((audio, index) => audio.isPlaying ? "audio " + index : null).Where(audio => audio != null)));
 		output.WriteLine("camera: " + GameObject.Find("Main Camera").GetComponent<Camera>().rect
 			+ "  logo: " + GameObject.Find("Canvas/LogoTitle").GetComponent<RectTransform>().anchoredPosition);
+		output.WriteLine("blocks: " + string.Join(", ", Enumerable.Range(0, 10).Select(i => "B" + i).Append("logomysoli")
+			.Select(name => name + " " + GameObject.Find(name).transform.position + " size " + GameObject.Find(name).GetComponent<RectTransform>().sizeDelta)));
+		output.WriteLine("lines: " + string.Join(", ", Enumerable.Range(1, 4)
+			.Select(i => "LineB" + i + " " + GameObject.Find("Canvas/LineB" + i).GetComponent<RectTransform>().anchoredPosition)));
 
 		List<GameObject> piles = shown.Where(obj => obj.name.StartsWith("Pile")).ToList();
 		List<GameObject> drawn = shown.Where(obj => obj.GetComponent<Renderer>() != null && !piles.Contains(obj)).ToList();
