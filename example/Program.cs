@@ -148,8 +148,8 @@ public static class Program
 			.Select((audio, index) => audio.isPlaying ? "audio " + index : null).Where(audio => audio != null)));
 		output.WriteLine("camera: " + GameObject.Find("Main Camera").GetComponent<Camera>().rect
 			+ "  logo: " + GameObject.Find("Canvas/LogoTitle").GetComponent<RectTransform>().anchoredPosition);
-		output.WriteLine("blocks: " + string.Join(", ", Enumerable.Range(0, 10).Select(i => "B" + i).Append("logomysoli")
-			.Select(name => name + " " + GameObject.Find(name).transform.position + " size " + GameObject.Find(name).GetComponent<RectTransform>().sizeDelta)));
+		output.WriteLine("blocks: " + string.Join(", ", Enumerable.Range(0, 10).Select(i => "B" + i).Append("logomysoli").Select(GameObject.Find)
+			.Select(block => block.name + " " + block.transform.position + " size " + block.GetComponent<RectTransform>().sizeDelta)));
 		output.WriteLine("lines: " + string.Join(", ", Enumerable.Range(1, 4)
 			.Select(i => "LineB" + i + " " + GameObject.Find("Canvas/LineB" + i).GetComponent<RectTransform>().anchoredPosition)));
 

@@ -40,7 +40,7 @@ namespace Parse
 				{
 					string line = table.Key;
 					foreach (KeyValuePair<string, object> pair in row.values)
-						line += "\t" + pair.Key + "\t" + (pair.Value is int ? "i" : "s") + "\t" + pair.Value;
+						line += "\t" + PlayerPrefs.Field(pair.Key, pair.Value);
 					lines.Add(line);
 				}
 			}
@@ -64,7 +64,7 @@ namespace Parse
 				string[] parts = line.Split('\t');
 				ParseObject row = new ParseObject(parts[0]);
 				for (int i = 1; i + 2 < parts.Length; i += 3)
-					row.values[parts[i]] = parts[i + 1] == "i" ? (object)int.Parse(parts[i + 2]) : parts[i + 2];
+					row.values[parts[i]] = PlayerPrefs.Value(parts[i + 1], parts[i + 2]);
 				Rows(parts[0]).Add(row);
 			}
 		}

@@ -92,7 +92,7 @@ namespace UnityEngine
 			Directory.CreateDirectory(Application.persistentDataPath);
 			List<string> lines = new List<string>();
 			foreach (KeyValuePair<string, object> pair in values)
-				lines.Add(pair.Key + "\t" + (pair.Value is int ? "i" : "s") + "\t" + pair.Value);
+				lines.Add(Field(pair.Key, pair.Value));
 			File.WriteAllLines(FilePath, lines);
 		}
 
@@ -105,8 +105,23 @@ namespace UnityEngine
 			{
 				string[] parts = line.Split('\t', 3);
 				if (parts.Length == 3)
-					values[parts[0]] = parts[1] == "i" ? (object)int.Parse(parts[2]) : parts[2];
+					values[parts[0]] = Value(parts[1], parts[2]);
 			}
+		}
+
+		/// <summary>
+		/// A key and its value as the saved files keep them: key, i or s (int or string), value,
+		/// tab-separated.
+		/// </summary>
+		internal static string Field(string key, object value)
+		{
+			return key + "\t" + (value is int ? "i" : "s") + "\t" + value;
+		}
+
+		/// <summary>A saved value read back: an int where its type is i, else the text.</summary>
+		internal static object Value(string type, string text)
+		{
+			return type == "i" ? (object)int.Parse(text) : text;
 		}
 	}
 
