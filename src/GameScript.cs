@@ -427,7 +427,7 @@ public class GameScript : MonoBehaviour {
 
 		#region gestion des evenements clavier
 		if (Input.GetKeyDown (KeyCode.Escape)) {
-			nbparties += 1;
+			// The quit below counts the game once, in OnApplicationQuit.
 			PlayerPrefs.SetInt("nbparties",nbparties);
 			// Placeholders go in first so the real pile state written next overwrites them.
 			// PlayerPrefs.Save then flushes everything before the application quits.
@@ -565,7 +565,7 @@ public class GameScript : MonoBehaviour {
 
 			// Start reads back the "IdxShot" key; "Idxshot" above is a separate PlayerPrefs key.
 			PlayerPrefs.SetInt("IdxShot", idxshot);
-			PlayerPrefs.SetInt("NBMoves", moves);
+			PlayerPrefs.SetInt("NBMoves", gameState == GameState.gamewon ? 0 : moves);
 			PlayerPrefs.SetInt("Score", score);
 			PlayerPrefs.SetInt("Time", actualTime);
 			
@@ -746,8 +746,6 @@ public class GameScript : MonoBehaviour {
 				gameState = GameState.gamewon;
 			}
 			if (Input.GetKeyDown (KeyCode.Escape)) {
-				nbparties += 1;
-
 				SaveSetup(setupGamePath);
 				Application.Quit();
 			} 
@@ -920,6 +918,7 @@ public class GameScript : MonoBehaviour {
 					score = 1;
 				else
 					score = 0;
+				goodprem = greatprem = fantprem = true;
 
 
 				actualTime = 0;
@@ -1180,7 +1179,7 @@ public class GameScript : MonoBehaviour {
 
 
 		PlayerPrefs.SetInt("IdxShot", idxshot);
-		PlayerPrefs.SetInt("NBMoves", moves);
+		PlayerPrefs.SetInt("NBMoves", gameState == GameState.gamewon ? 0 : moves);
 		PlayerPrefs.SetInt("Score", score);
 		PlayerPrefs.SetInt("Time", actualTime);
 		
@@ -1312,7 +1311,7 @@ public class GameScript : MonoBehaviour {
 		
 		
 			PlayerPrefs.SetInt ("IdxShot", idxshot);
-			PlayerPrefs.SetInt ("NBMoves", moves);
+			PlayerPrefs.SetInt ("NBMoves", gameState == GameState.gamewon ? 0 : moves);
 			PlayerPrefs.SetInt ("Score", score);
 			PlayerPrefs.SetInt ("Time", actualTime);
 		
@@ -1450,7 +1449,7 @@ public class GameScript : MonoBehaviour {
 
 		// A nonzero move count, read from PlayerPrefs in Start, marks a saved game in progress.
 		// With zero moves the saved piles are ignored and a fresh animated deal starts, so a game
-		// saved before its first move is dealt again.
+		// saved before its first move is dealt again, and so is a won one, saved with zero moves.
 		if (moves == 0) 
 		{
 			StartCoroutine (distributeCards_Man ());
@@ -1458,6 +1457,8 @@ public class GameScript : MonoBehaviour {
 		else 
 		{
 			distributeCards_Man_autosave();
+			// A restored score past a bonus has had that bonus, so it is not added again.
+			goodprem = score <= 500; greatprem = score <= 1500; fantprem = score <= 3000;
 		}
 
 		// Makes the next playing frame redraw every pile.

@@ -28,13 +28,15 @@ public class autoscale : MonoBehaviour
 
             Rect rect = camera.rect;
 
-            rect.width = scalewidth;
-            rect.height = 1.0f;
+            // A screen wider than 16:9 narrows the viewport, a narrower one shortens it, so the
+            // view keeps 16:9 and is never cropped.
+            rect.width = Mathf.Min(scalewidth, 1.0f);
+            rect.height = Mathf.Min(scaleheight, 1.0f);
 
-            // Centres the narrowed viewport. At 2340x1080 the width is about 0.82 and x about
-            // 0.09, giving equal side margins.
-            rect.x = (1.0f - scalewidth) / 2.0f;
-            rect.y = 0;
+            // Centres the viewport. At 2340x1080 the width is about 0.82 and x about 0.09, giving
+            // equal side margins; at 2048x1536 the height is 0.75 and y 0.125.
+            rect.x = (1.0f - rect.width) / 2.0f;
+            rect.y = (1.0f - rect.height) / 2.0f;
 
             camera.rect = rect;
         }

@@ -37,6 +37,13 @@ public class GameTests
 		Assert.Equal(4, game.movesSaveCM);
 		Assert.Equal(200, Social.reportedScores["solitaire_won_games"]);
 		Assert.Equal("Won Games : 1", Play.Text("WonText"));
+
+		// Quitting from the won screen: the next launch deals anew and counts the win once.
+		Play.Key(KeyCode.Escape);
+		game = Play.Launch();
+		Assert.Equal(1, game.nbrwongamescm);
+		Assert.Equal(0, Play.Pile("PileDiamond").count());
+		Assert.False(Play.Shown("WonPanel"));
 	}
 
 	[Fact]

@@ -44,6 +44,9 @@ public class LaunchTests
 		Assert.Equal(new Vector3(0, 0, 0).ToString(), Play.Find("B0").transform.position.ToString());
 		Assert.Equal(-5.077943f, Play.Find("PileTable1").transform.position.x);
 
+		Play.NewPlayer(2048, 1536);
+		Assert.Equal(new Rect(0, 0.125f, 1, 0.75f).ToString(), Play.Find("Main Camera").GetComponent<Camera>().rect.ToString());
+
 		Play.NewPlayer(1024, 768);
 		Assert.Equal(-4.20943f, Play.Find("PileTable1").transform.position.x);
 		Assert.Equal(new Vector3(0, 0, 0).ToString(), Play.Find("B9").transform.position.ToString());
