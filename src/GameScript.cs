@@ -1359,8 +1359,8 @@ public class GameScript : MonoBehaviour {
 		
 		StartCoroutine(WaitForFUD(0.1f));
 		StartCoroutine(WaitForFUH(0.1f));
-		StartCoroutine(WaitForFUC(0.1f));
 		StartCoroutine(WaitForFUS(0.1f));
+		StartCoroutine(WaitForFUC(0.1f));
 	}
 
 	IEnumerator WaitForFUD(float waitTime){
@@ -1402,7 +1402,7 @@ public class GameScript : MonoBehaviour {
 			fireUpdate();
 		}
 	}
-	IEnumerator WaitForFUC(float waitTime){
+	IEnumerator WaitForFUS(float waitTime){
 		
 		for (int c = (suitPile[2].count()+1); c < 14; c++) {
 			GameObject cardman = GameObject.Find("2_"+c);
@@ -1420,7 +1420,7 @@ public class GameScript : MonoBehaviour {
 			fireUpdate();
 		}
 	}
-	IEnumerator WaitForFUS(float waitTime){
+	IEnumerator WaitForFUC(float waitTime){
 		
 		for (int c = (suitPile[3].count()+1); c < 14; c++) {
 			GameObject cardman = GameObject.Find("3_"+c);
