@@ -116,8 +116,8 @@ public class GameScript : MonoBehaviour {
 	
 	private bool havetoshot;
 
-	private float guiRatioX;
-	private float guiRatioY;
+	private float screenWidth;
+	private float screenHeight;
 
 	private Vector3 GUIsF;
 
@@ -226,11 +226,11 @@ public class GameScript : MonoBehaviour {
 	void Start () {
 
 
-		guiRatioX = Screen.width;
-		guiRatioY = Screen.height;
+		screenWidth = Screen.width;
+		screenHeight = Screen.height;
 
 		//pour les tablettes paysage
-		rapport = guiRatioX / guiRatioY;
+		rapport = screenWidth / screenHeight;
 
 		// Aspect ratios above 1.8 move the frame lines and title logo to wider positions.
 		if (rapport > 1.8f) {
@@ -241,7 +241,7 @@ public class GameScript : MonoBehaviour {
 			GameObject.Find ("Canvas").transform.Find ("LogoTitle").GetComponent<RectTransform> ().anchoredPosition = new Vector3 (-10.9f, -209f, 0f);
 		}
 
-		GUIsF = new Vector3(guiRatioX, guiRatioY, 1f);
+		GUIsF = new Vector3(screenWidth, screenHeight, 1f);
 
 		resarray = new int[100000];
 		for (int i = 0; i<99999; i++)
@@ -260,18 +260,14 @@ public class GameScript : MonoBehaviour {
 
 		instance = this;
 
-		float xsize = Screen.width;
-		float ysize = Screen.height;
-		
-		float target = xsize / ysize;
 		print ("width = " + Screen.width);
 		print ("height = " + Screen.height);
 
-		print ("target = " + target);
+		print ("rapport = " + rapport);
 		
 		// Width over height above 1.4 uses the spread-out pile positions; narrower screens pack
 		// the piles closer.
-		if (target>1.4f)
+		if (rapport>1.4f)
 		{
 			deckPile     = new pileDeck(new Vector3(3.72408f, 2.184951f, -0.01f), "PileDraw");
 			wastePile    = new pileWaste(new Vector3(2.205509f, 2.184951f, -0.01f), "PileWaste");
