@@ -22,7 +22,7 @@ public class BlockOffset : MonoBehaviour
     {
         // The ratio is read once at start, so later resizes or rotations do not shift the blocks
         // again.
-        ratio = (float)Screen.width / (float)Screen.height;
+        ratio = (float)Screen.width / Screen.height;
         print("screen width = " + Screen.width);
         print("screen height = " + Screen.height);
 

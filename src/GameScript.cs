@@ -1028,9 +1028,6 @@ public class GameScript : MonoBehaviour {
 	/// </summary>
 	public bool check_if_all_fliped (){
 
-		bool isok = true;
-
-
 		for (int i = 0; i < 7; i++) {
 
 			if (((tablePile[i].firstCard() != null) && (tablePile[i].firstCard().isVisible() == false)))
@@ -1038,7 +1035,7 @@ public class GameScript : MonoBehaviour {
 				return false;
 				}
 		}
-		return isok;
+		return true;
 	}
 
 
@@ -1185,12 +1182,11 @@ public class GameScript : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Saves only when the app goes to the background (pauseman true), using the same layout as on
-	/// quit.
+	/// Saves only when the app goes to the background (pauseStatus true), using the same layout as
+	/// on quit.
 	/// </summary>
-	public void OnApplicationPause(bool pauseman)
+	public void OnApplicationPause(bool pauseStatus)
 	{
-		bool pauseStatus = pauseman;
 		if (pauseStatus) {
 			nbparties += 1;
 			PlayerPrefs.SetInt ("nbparties", nbparties);
@@ -2293,8 +2289,7 @@ public class GameScript : MonoBehaviour {
 		netSolitaire.getTotalGD ();
 		
 		// The player count shown is the fetched total plus a random 0 to 29.
-		int yoman = UnityEngine.Random.Range (0, 30);
-		numplayers = total + yoman;
+		numplayers = total + UnityEngine.Random.Range (0, 30);
 		rankuser = getrankman (scoreSaveCM);
 		
 		textrank.text = rankuser.ToString ();

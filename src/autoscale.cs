@@ -8,7 +8,7 @@ public class autoscale : MonoBehaviour
         float targetaspect = 16.0f / 9.0f;
 
         // this fixes resolution between all devices (not black on sides)
-        float windowaspect = (float)Screen.width / (float)Screen.height;
+        float windowaspect = (float)Screen.width / Screen.height;
 
         float scaleheight = windowaspect / targetaspect;
 
