@@ -936,45 +936,45 @@ public class GameScript : MonoBehaviour {
 				
 				print ("ca va instancier Man");
 				timer -= (timerInterval * 4f);
-				GameObject rec = Instantiate(Resources.Load("Prefabs/Firework")) as GameObject;
+				GameObject clubFirework = Instantiate(Resources.Load("Prefabs/Firework")) as GameObject;
 
-				rec.transform.position = new Vector3(-3f, 0, -1);
+				clubFirework.transform.position = new Vector3(-3f, 0, -1);
 
-				Texture2D plopman = Resources.Load ("Textures/Particles/club") as Texture2D;
-				rec.GetComponent<Renderer>().material.SetTexture ("_MainTex", plopman);
-				rec.transform.Find("Explosion").GetComponent<Renderer>().material.SetTexture("_MainTex", plopman);
+				Texture2D clubTexture = Resources.Load ("Textures/Particles/club") as Texture2D;
+				clubFirework.GetComponent<Renderer>().material.SetTexture ("_MainTex", clubTexture);
+				clubFirework.transform.Find("Explosion").GetComponent<Renderer>().material.SetTexture("_MainTex", clubTexture);
 
-				Destroy (rec, 6f);
+				Destroy (clubFirework, 6f);
 
-				GameObject rec1 = Instantiate(Resources.Load("Prefabs/Firework")) as GameObject;
+				GameObject diamondFirework = Instantiate(Resources.Load("Prefabs/Firework")) as GameObject;
 
-				rec1.transform.position = new Vector3(-1.5f, 0, -1);
+				diamondFirework.transform.position = new Vector3(-1.5f, 0, -1);
 				
-				Texture2D plopman1 = Resources.Load ("Textures/Particles/diamond") as Texture2D;
-				rec1.GetComponent<Renderer>().material.SetTexture ("_MainTex", plopman1);
-				rec1.transform.Find("Explosion").GetComponent<Renderer>().material.SetTexture("_MainTex", plopman1);
+				Texture2D diamondTexture = Resources.Load ("Textures/Particles/diamond") as Texture2D;
+				diamondFirework.GetComponent<Renderer>().material.SetTexture ("_MainTex", diamondTexture);
+				diamondFirework.transform.Find("Explosion").GetComponent<Renderer>().material.SetTexture("_MainTex", diamondTexture);
 				
-				Destroy (rec1, 6f);
+				Destroy (diamondFirework, 6f);
 				
-				GameObject rec2 = Instantiate(Resources.Load("Prefabs/Firework")) as GameObject;
+				GameObject spadeFirework = Instantiate(Resources.Load("Prefabs/Firework")) as GameObject;
 
-				rec2.transform.position = new Vector3(-0f, 0, -1);
+				spadeFirework.transform.position = new Vector3(-0f, 0, -1);
 				
-				Texture2D plopman2 = Resources.Load ("Textures/Particles/spade") as Texture2D;
-				rec2.GetComponent<Renderer>().material.SetTexture ("_MainTex", plopman2);
-				rec2.transform.Find("Explosion").GetComponent<Renderer>().material.SetTexture("_MainTex", plopman2);
+				Texture2D spadeTexture = Resources.Load ("Textures/Particles/spade") as Texture2D;
+				spadeFirework.GetComponent<Renderer>().material.SetTexture ("_MainTex", spadeTexture);
+				spadeFirework.transform.Find("Explosion").GetComponent<Renderer>().material.SetTexture("_MainTex", spadeTexture);
 				
-				Destroy (rec2, 6f);
+				Destroy (spadeFirework, 6f);
 				
-				GameObject rec3 = Instantiate(Resources.Load("Prefabs/Firework")) as GameObject;
+				GameObject heartFirework = Instantiate(Resources.Load("Prefabs/Firework")) as GameObject;
 				
-				rec3.transform.position = new Vector3(1.5f, 0, -1);
+				heartFirework.transform.position = new Vector3(1.5f, 0, -1);
 				
-				Texture2D plopman3 = Resources.Load ("Textures/Particles/heart") as Texture2D;
-				rec3.GetComponent<Renderer>().material.SetTexture ("_MainTex", plopman3);
-				rec3.transform.Find("Explosion").GetComponent<Renderer>().material.SetTexture("_MainTex", plopman3);
+				Texture2D heartTexture = Resources.Load ("Textures/Particles/heart") as Texture2D;
+				heartFirework.GetComponent<Renderer>().material.SetTexture ("_MainTex", heartTexture);
+				heartFirework.transform.Find("Explosion").GetComponent<Renderer>().material.SetTexture("_MainTex", heartTexture);
 				
-				Destroy (rec3, 6f);
+				Destroy (heartFirework, 6f);
 			}
 
 			// havetoshot is set only by win detection, so each win uploads score and moves once.
@@ -1672,8 +1672,8 @@ public class GameScript : MonoBehaviour {
 		#region bouttpermett
 				Card temp;
 				string rang;
-				string suittry;
-				string visit;
+				string suit;
+				string visible;
 				
 				int lgmax = 0;
 				
@@ -1683,19 +1683,19 @@ public class GameScript : MonoBehaviour {
 		
 					for (int c = 0; c < lgmax ; c++){
 							rang = PlayerPrefs.GetString("TPile"+i+"Card"+(c+1)+"HR");
-							suittry = PlayerPrefs.GetString("TPile"+i+"Card"+(c+1)+"HS");
-							visit = PlayerPrefs.GetString("TPile"+i+"Card"+(c+1)+"IV");
+							suit = PlayerPrefs.GetString("TPile"+i+"Card"+(c+1)+"HS");
+							visible = PlayerPrefs.GetString("TPile"+i+"Card"+(c+1)+"IV");
 		
 							// chooseCard compares the saved strings with each card's rank and suit
 							// ToString output, so saved values and Card fields must format the
 							// same way. No match gives null.
-							temp = chooseCard(rang,suittry);
+							temp = chooseCard(rang,suit);
 
 							tablePile[i].addCard(temp);
 							// The saved visibility is bool.ToString, "True" or "False". Cards are
 							// flipped only when saved face up, so this relies on each card
 							// arriving here face down.
-							if (visit.Equals("True")){
+							if (visible.Equals("True")){
 								tablePile[i].lastCard().flip();
 							}
 						}
@@ -1711,13 +1711,13 @@ public class GameScript : MonoBehaviour {
 
 
 						rang = PlayerPrefs.GetString("SPile"+i+"Card"+(c+1)+"HR");
-						suittry = PlayerPrefs.GetString("SPile"+i+"Card"+(c+1)+"HS");
-						visit = PlayerPrefs.GetString("SPile"+i+"Card"+(c+1)+"IV");
+						suit = PlayerPrefs.GetString("SPile"+i+"Card"+(c+1)+"HS");
+						visible = PlayerPrefs.GetString("SPile"+i+"Card"+(c+1)+"IV");
 						
-						temp = chooseCard(rang,suittry);
+						temp = chooseCard(rang,suit);
 
 						suitPile[i].addCard(temp);
-						if (visit.Equals("True")){
+						if (visible.Equals("True")){
 							suitPile[i].lastCard().flip();
 							}
 					}
@@ -1731,13 +1731,13 @@ public class GameScript : MonoBehaviour {
 				for (int c = 0; c < lgmax ; c++){
 						
 						rang = PlayerPrefs.GetString("WPileCard"+c+"HR");
-						suittry = PlayerPrefs.GetString("WPileCard"+c+"HS");
-						visit = PlayerPrefs.GetString("WPileCard"+c+"IV");
+						suit = PlayerPrefs.GetString("WPileCard"+c+"HS");
+						visible = PlayerPrefs.GetString("WPileCard"+c+"IV");
 						
-						temp = chooseCard(rang,suittry);
+						temp = chooseCard(rang,suit);
 						wastePile.addCard(temp);
 
-						if (visit.Equals("True")){
+						if (visible.Equals("True")){
 				wastePile.lastCard().flip();
 							}
 					}
@@ -1752,14 +1752,14 @@ public class GameScript : MonoBehaviour {
 				for (int c = 0; c < lgmax ; c++){
 			
 					rang = PlayerPrefs.GetString("DPileCard"+c+"HR");
-					suittry = PlayerPrefs.GetString("DPileCard"+c+"HS");
-					visit = PlayerPrefs.GetString("DPileCard"+c+"IV");
+					suit = PlayerPrefs.GetString("DPileCard"+c+"HS");
+					visible = PlayerPrefs.GetString("DPileCard"+c+"IV");
 					
-					temp = chooseCard(rang,suittry);
+					temp = chooseCard(rang,suit);
 					deckPile.addCard(temp);
 					
 					
-					if (visit.Equals("True")){
+					if (visible.Equals("True")){
 					deckPile.lastCard().flip();
 					}
 				}
