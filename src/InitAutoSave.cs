@@ -91,7 +91,7 @@ public class InitAutoSave : MonoBehaviour
     private void autosave_init_undo()
     {
         // Builds 300 undo entries, i from 0 to 299, each with four keys, for 1200 in all. Example:
-        // i = 42 gives SPileList42, HPileList42, LCARD42 and LCARDFL42. Undo indices are 0-based,
+        // i = 42 gives SPileList42, HPileList42, LCard42 and LCARDFL42. Undo indices are 0-based,
         // unlike the card slots further down, which start at 1. The HasKey checks run for every
         // entry on every launch, so 1200 of the roughly 1800 checks in Start happen here.
         for (int i = 0; i < 300; i++)
